@@ -5,6 +5,6 @@ internal static class ApplicationConfiguration
         Application.EnableVisualStyles();
         // Must run before the first window is created, or this throws.
         Application.SetCompatibleTextRenderingDefault(false);
-        Application.SetHighDpiMode(HighDpiMode.SystemAware);
+        // System-aware high DPI mode is set in app.manifest, since net48 has no SetHighDpiMode.
     }
 }

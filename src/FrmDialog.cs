@@ -8,7 +8,6 @@ internal static class FrmDialog
         {
             ShowNewFolderButton = true,
             RootFolder = Environment.SpecialFolder.MyDocuments,
-            OkRequiresInteraction = true
         };
 
         // Cancelling leaves the text box unchanged.

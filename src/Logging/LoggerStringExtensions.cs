@@ -12,7 +12,7 @@ namespace FileTool.Logging
                 throw new ArgumentException("N must be greater than 0", nameof(n));
             }
             // Only the platform newline counts as a line break here.
-            string[] lines = input.Split(Environment.NewLine, StringSplitOptions.None);
+            string[] lines = input.Split([Environment.NewLine], StringSplitOptions.None);
             if (lines.Length > n)
             {
                 return string.Join(Environment.NewLine, lines.Skip(lines.Length - n));

@@ -122,7 +122,7 @@ namespace FileTool.SpectraFiles.InnoSpectra
 
             return string.Join(
                 ",",
-                lines.Select(line => line.Split(",", StringSplitOptions.TrimEntries))
+                lines.Select(line => line.Split(',').Select(part => part.Trim()).ToArray())
                           .Where(parts => parts.Length > 1)
                           .Select(parts => parts[partIndex])
             );
@@ -137,7 +137,7 @@ namespace FileTool.SpectraFiles.InnoSpectra
         }
         internal string GetHeaderLineWithColumnPrefix()
         {
-            string[] partsWavelength = GetCsvArray(0).Split(",", StringSplitOptions.TrimEntries);
+            string[] partsWavelength = GetCsvArray(0).Split(',').Select(part => part.Trim()).ToArray();
             if (partsWavelength.Length == 0)
             {
                 return string.Empty;

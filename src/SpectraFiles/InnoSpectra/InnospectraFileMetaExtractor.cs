@@ -12,7 +12,7 @@ namespace FileTool.SpectraFiles.InnoSpectra
         {
             string[] delimiter = ["\r\n", "\n"];
             // Lines are trimmed, so leading spaces do not affect label matching.
-            string[] lines = fileAsText.Split(delimiter, StringSplitOptions.TrimEntries);
+            string[] lines = fileAsText.Split(delimiter, StringSplitOptions.None).Select(line => line.Trim()).ToArray();
 
             string metaText = "File: " + filename + Environment.NewLine;
             metaText += InnospectraConstants.StartWavelengthLabel + ": " + ExtractValueFromLabel(lines, InnospectraConstants.StartWavelengthLabel) + Environment.NewLine;
@@ -63,7 +63,7 @@ namespace FileTool.SpectraFiles.InnoSpectra
         private static string ExtractValueFromLabelLine(string labelLine)
         {
             string[] delimiter = [","];
-            string[] parts = labelLine.Split(delimiter, StringSplitOptions.TrimEntries);
+            string[] parts = labelLine.Split(delimiter, StringSplitOptions.None).Select(part => part.Trim()).ToArray();
             if (parts.Length > 1)
             {
                 return parts[1].Trim();
