@@ -157,9 +157,8 @@ namespace FileTool.SpectraFiles.InnoSpectra
             {
                 return file.IndexOf(InnospectraConstants.DataFooter);
             }
-            // Without a footer, the data runs to the end of the file, excluding the last
-            // character.
-            return file.Length - 1;
+            // Without a footer, the data runs to the end of the file.
+            return file.Length;
         }
     }
 }
