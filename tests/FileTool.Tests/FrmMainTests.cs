@@ -12,7 +12,7 @@ namespace FileTool.Tests
     /// </summary>
     public class FrmMainTests : IDisposable
     {
-        private const string Valid = "Valid";
+        private const string AnyText = "any text";
 
         public FrmMainTests()
         {
@@ -30,7 +30,7 @@ namespace FileTool.Tests
         [Fact]
         public void Start_LoadsSavedFoldersAndLogsReady()
         {
-            string input = Chosen(("a.csv", Valid));
+            string input = Chosen(("a.csv", AnyText));
             string output = Chosen();
             SaveFolders(input, output);
 
@@ -45,7 +45,7 @@ namespace FileTool.Tests
         public void ChooseInputFolder_ListsOnlyFilesInNaturalOrder()
         {
             FrmMain form = Open();
-            string input = Chosen(("scan10.csv", Valid), ("scan2.csv", Valid));
+            string input = Chosen(("scan10.csv", AnyText), ("scan2.csv", AnyText));
             Directory.CreateDirectory(input.TrimEnd('\\') + "/sub");
 
             form.txtInputFolder.Text = input;
@@ -123,8 +123,8 @@ namespace FileTool.Tests
         public void Clean_EachCheckStopsTheRunWithItsMessage()
         {
             FrmMain form = Open();
-            string input = Chosen(("a.csv", Valid));
-            string gone = Chosen(("a.csv", Valid));
+            string input = Chosen(("a.csv", AnyText));
+            string gone = Chosen(("a.csv", AnyText));
             string output = Chosen();
 
             Clean(form, "", "", "No input folder selected.");
