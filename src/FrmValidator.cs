@@ -21,9 +21,8 @@ namespace FileTool
                 return false;
             }
 
-            // Plain string comparison; paths that differ only by case or a trailing separator pass
-            // this check.
-            if (frmMain.txtOutputFolder.Text == frmMain.txtInputFolder.Text)
+            // Paths that differ only by case or a trailing separator are the same folder.
+            if (string.Equals(frmMain.txtOutputFolder.Text.TrimEnd('\\', '/'), frmMain.txtInputFolder.Text.TrimEnd('\\', '/'), StringComparison.OrdinalIgnoreCase))
             {
                 Logger.Log("Input and output folder cannot be the same.");
                 return false;

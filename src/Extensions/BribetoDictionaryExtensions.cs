@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 
 namespace FileTool.Extensions
@@ -20,8 +21,8 @@ namespace FileTool.Extensions
                     sb.AppendLine(); // Add newline before each entry except the first one
                 }
 
-                // Format the value with "F6" if it is formattable
-                string formattedValue = kvp.Value is IFormattable formattable ? formattable.ToString("F6", null) : kvp.Value?.ToString() ?? string.Empty;
+                // Format the value with "F6" if it is formattable, with a point for any culture
+                string formattedValue = kvp.Value is IFormattable formattable ? formattable.ToString("F6", CultureInfo.InvariantCulture) : kvp.Value?.ToString() ?? string.Empty;
 
                 sb.Append($"{kvp.Key}, {formattedValue}");
                 index++;

@@ -51,6 +51,11 @@ namespace FileTool.Extensions
                         // Digit runs too large for int fall back to text comparison.
                         if (int.TryParse(xParts[i], out int xInt) && int.TryParse(yParts[i], out int yInt))
                         {
+                            // Equal numbers such as "01" and "1" go on to the next run.
+                            if (xInt == yInt)
+                            {
+                                continue;
+                            }
                             return xInt.CompareTo(yInt);
                         }
                         // Culture-sensitive string comparison.

@@ -16,7 +16,7 @@ namespace FileTool.FileConvert
         public static void CreateFile(string filePath, string fileName, string fileData)
         {
             // FileMode.Create overwrites any existing file with the same name.
-            FileStream fileStream = new FileStream(filePath + fileName, FileMode.Create);
+            using FileStream fileStream = new FileStream(filePath + fileName, FileMode.Create);
             // Encoding.Default is UTF-8 on .NET 8, so reading and writing use the same encoding.
             byte[] byteData = Encoding.Default.GetBytes(fileData);
             fileStream.Write(byteData, 0, byteData.Length);
@@ -25,7 +25,7 @@ namespace FileTool.FileConvert
         public static void AppendFile(string filePath, string fileName, string fileData)
         {
             // Creates the file if it is missing; otherwise it adds text to the end.
-            FileStream fileStream = new FileStream(filePath + fileName, FileMode.Append);
+            using FileStream fileStream = new FileStream(filePath + fileName, FileMode.Append);
             byte[] byteData = Encoding.Default.GetBytes(fileData);
             fileStream.Write(byteData, 0, byteData.Length);
             fileStream.Close();

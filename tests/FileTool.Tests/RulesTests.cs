@@ -1,3 +1,4 @@
+using System.Globalization;
 using FileTool.Extensions;
 using FileTool.Logging;
 using FileTool.SpectraFiles;
@@ -35,6 +36,23 @@ namespace FileTool.Tests
             List<string> names = ["b", "a99999999999", "", "a100000000000"];
 
             Assert.Equal(["", "a100000000000", "a99999999999", "b"], names.NaturalSort());
+        }
+
+        [Fact]
+        public void DictionaryFormattedString_WritesSixDecimalsWithAPointInAnyCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var values = new Dictionary<string, object> { ["900.5"] = 1.5, ["name"] = "scan" };
+
+                Assert.Equal("900.5, 1.500000" + Environment.NewLine + "name, scan", values.ToBribetoFormattedString());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
