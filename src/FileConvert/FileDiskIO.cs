@@ -20,7 +20,6 @@ namespace FileTool.FileConvert
             // Encoding.Default is UTF-8 on .NET 8, so reading and writing use the same encoding.
             byte[] byteData = Encoding.Default.GetBytes(fileData);
             fileStream.Write(byteData, 0, byteData.Length);
-            fileStream.Close();
         }
         public static void AppendFile(string filePath, string fileName, string fileData)
         {
@@ -28,7 +27,6 @@ namespace FileTool.FileConvert
             using FileStream fileStream = new FileStream(filePath + fileName, FileMode.Append);
             byte[] byteData = Encoding.Default.GetBytes(fileData);
             fileStream.Write(byteData, 0, byteData.Length);
-            fileStream.Close();
         }
         public static string LoadTextFileFromDisk(string filePath, string fileName)
         {
