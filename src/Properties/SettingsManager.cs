@@ -12,7 +12,7 @@ namespace FileTool.Properties
         /// Keeps form events that fire while the form loads from saving empty paths before the
         /// stored values are loaded.
         /// </summary>
-        private static bool AllowSavingAfterRadioButtonInitOnFormLoad = false;
+        private static bool AllowSavingAfterSettingsLoad = false;
 
         public static void UpgradeAppSettings()
         {
@@ -32,11 +32,11 @@ namespace FileTool.Properties
             frmMain.txtInputFolder.Text = Settings.Default.InputPath;
             frmMain.txtOutputFolder.Text = Settings.Default.OutputPath;
             // Saving is allowed only after the stored values are in the text boxes.
-            AllowSavingAfterRadioButtonInitOnFormLoad = true;
+            AllowSavingAfterSettingsLoad = true;
         }
         public static void SaveSettingsFromForm(FrmMain frmMain)
         {
-            if (!AllowSavingAfterRadioButtonInitOnFormLoad)
+            if (!AllowSavingAfterSettingsLoad)
             {
                 return;
             }
