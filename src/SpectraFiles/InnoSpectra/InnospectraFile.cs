@@ -61,8 +61,8 @@ namespace FileTool.SpectraFiles.InnoSpectra
             {
                 return false;
             }
-            int startIndex = GetDataHeaderStartIndex(FileAsText);
-            int endIndex = GetDataHeaderEndIndex(FileAsText);
+            int startIndex = GetDataStartIndex(FileAsText);
+            int endIndex = GetDataEndIndex(FileAsText);
             // Rejects files where the footer comes before the data header, or where the data
             // section is empty.
             if (startIndex >= endIndex)
@@ -98,8 +98,8 @@ namespace FileTool.SpectraFiles.InnoSpectra
             {
                 return [];
             }
-            int startIndex = GetDataHeaderStartIndex(FileAsText);
-            int endIndex = GetDataHeaderEndIndex(FileAsText);
+            int startIndex = GetDataStartIndex(FileAsText);
+            int endIndex = GetDataEndIndex(FileAsText);
 
             int length = endIndex - startIndex;
             // Trimming removes the newline after the header and blank lines before the footer.
@@ -145,13 +145,13 @@ namespace FileTool.SpectraFiles.InnoSpectra
             string[] formatted = partsWavelength.Select(part => InnospectraConstants.ColumnPrefix + part).ToArray();
             return string.Join(",", formatted);
         }
-        private static int GetDataHeaderStartIndex(string file)
+        private static int GetDataStartIndex(string file)
         {
             // Skips the header and one following character, normally the newline. With a CRLF
             // header line, the remaining LF is removed later by TrimStart.
             return file.IndexOf(InnospectraConstants.DataHeader2) + InnospectraConstants.DataHeader2.Length + 1;
         }
-        private int GetDataHeaderEndIndex(string file)
+        private int GetDataEndIndex(string file)
         {
             if (FileAsText.Contains(InnospectraConstants.DataFooter))
             {
