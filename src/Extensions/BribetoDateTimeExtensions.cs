@@ -1,3 +1,5 @@
+using FileTool.Global;
+
 namespace FileTool.Extensions
 {
     public static class BribetoDateTimeExtensions
@@ -8,7 +10,7 @@ namespace FileTool.Extensions
         /// </summary>
         public static string ToBribetoFileNameWithExt(this DateTime dateTime)
         {
-            return dateTime.ToBribetoFileNameNoExt() + ".csv";
+            return dateTime.ToBribetoFileNameNoExt() + Const.outputFileExtension;
         }
         public static string ToBribetoFileNameNoExt(this DateTime dateTime)
         {

@@ -1,3 +1,4 @@
+using FileTool.Global;
 using System.Globalization;
 using System.Text;
 
@@ -22,7 +23,7 @@ namespace FileTool.Extensions
                 }
 
                 // Format the value with "F6" if it is formattable, with a point for any culture
-                string formattedValue = kvp.Value is IFormattable formattable ? formattable.ToString("F6", CultureInfo.InvariantCulture) : kvp.Value?.ToString() ?? string.Empty;
+                string formattedValue = kvp.Value is IFormattable formattable ? formattable.ToString(Const.dataPointRoundingFormat, CultureInfo.InvariantCulture) : kvp.Value?.ToString() ?? string.Empty;
 
                 sb.Append($"{kvp.Key}, {formattedValue}");
                 index++;
