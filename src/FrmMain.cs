@@ -88,8 +88,7 @@ namespace FileTool
                 // finally re-enables them.
                 DisableUI();
 
-                var isValid = FrmValidator.RunChecksOk(this);
-                if (!isValid)
+                if (!FrmValidator.RunChecksOk(this))
                 {  return; }
 
                 // Captured on the UI thread before the run starts; with nothing selected this is

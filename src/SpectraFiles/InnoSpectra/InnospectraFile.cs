@@ -105,8 +105,7 @@ namespace FileTool.SpectraFiles.InnoSpectra
             // Trimming removes the newline after the header and blank lines before the footer.
             string data = FileAsText.Substring(startIndex, length).TrimStart().TrimEnd();
             string[] delimiter = ["\r\n", "\n"];
-            string[] lines = data.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-            return lines;
+            return data.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
         }
         /// <summary>
         /// Returns one column of the data section as a single comma-joined line; partIndex 0 is
